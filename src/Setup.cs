@@ -194,7 +194,6 @@ namespace ComponentSetup
                 ProcessStartInfo info = new ProcessStartInfo(path, arguments);
                 info.UseShellExecute = false;
                 info.CreateNoWindow = hidden;
-                info.WindowStyle = hidden ? ProcessWindowStyle.Hidden : ProcessWindowStyle.Normal;
                 using (Process process = Process.Start(info))
                 {
                     if (wait)
